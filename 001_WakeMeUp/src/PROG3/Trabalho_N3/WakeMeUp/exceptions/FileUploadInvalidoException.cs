@@ -1,0 +1,11 @@
+using System;
+using System.Web;
+
+namespace WakeMeUp.exceptions
+{
+    public class FileUploadInvalidoException : Exception
+    {
+        public FileUploadInvalidoException():base("FileUpload inválido")
+        { }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace WakeMeUp.exceptions
+{
+    public class ErroComBancoDeDados : Exception
+    {
+
+        public ErroComBancoDeDados() : base("Erro com a conexao com o BD") { }
+
+    }
+}

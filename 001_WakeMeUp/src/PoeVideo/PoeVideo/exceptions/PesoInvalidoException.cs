@@ -1,0 +1,12 @@
+using System;
+
+namespace WakeMeUp.exceptions
+{
+    public class PesoInvalidoException : Exception
+    {
+        public PesoInvalidoException() : base()
+        {
+
+        }
+    }
+}
