@@ -37,7 +37,7 @@ namespace WakeMeUp
                 {
 
                     Byte[] blob = foto[0].Imagem;
-                    BinaryWriter binaryWriter = new BinaryWriter(new FileStream(Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens\\imagemUsuario.jpg", FileMode.Create));
+                    BinaryWriter binaryWriter = new BinaryWriter(new FileStream(Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario.jpg", FileMode.Create));
                     for (int i = 0; i < blob.Length; i++)
                     {
                         binaryWriter.Write(blob[i]);

@@ -57,6 +57,7 @@ namespace WakeMeUp
             Usuario usuario = new Usuario(tempNome, tempSobrenome, tempEmail, tempLogin, tempSenha, sexo, tempAltura, new DateTime(1988, 5, 15));
 
             fachada.cadastrar(usuario);
+            fachada.adicionarPeso(new Peso(tempPeso, DateTime.Now.Date), fachada.buscarPorLogin(usuario));
         }
      }
 }

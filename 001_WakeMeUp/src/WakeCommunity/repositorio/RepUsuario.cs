@@ -118,7 +118,7 @@ namespace WakeMeUp.repositorio
         public void removerMeta(Meta meta)
         {
             SqlCommand comando = new SqlCommand();
-            comando.CommandText = "DELETE FROM metas WHERE idMetas = @ID";
+            comando.CommandText = "DELETE FROM metas WHERE IdMeta = @ID";
             comando.Parameters.AddWithValue("@ID", meta.Id);
             conexao.executarQuery(comando);
         }

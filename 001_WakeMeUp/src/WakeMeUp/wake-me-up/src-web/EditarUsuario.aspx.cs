@@ -22,7 +22,7 @@ namespace WakeMeUp
                 TextBoxSobrenome.Text = usr.Sobrenome;
                 TextBoxAltura.Text = usr.Altura.ToString();
                 TextBoxDataNascimento.Text = usr.Nascimento.ToString();
-                TextBoxPeso.Text = usr.Peso.ToString();
+                TextBoxPeso.Text = usr.Peso[usr.Peso.Count - 1].Kilogramas.ToString();
             }
         }
         protected void LinkButtonPerfil_Click(object sender, EventArgs e)
@@ -72,6 +72,8 @@ namespace WakeMeUp
             usr.Altura = Convert.ToDouble(TextBoxAltura.Text);
             
             fachada.editar(usr);
+            if (FileUpload1.HasFile)
+                fachada.adicionarFoto(usr, new Foto(FileUpload1.FileName, FileUpload1.FileBytes));
         }
 
     }

@@ -50,7 +50,7 @@ namespace WakeMeUp
                 {
                     byte[] MyData = foto[0].Imagem;
                     BinaryWriter Writer = null;
-                    string Name = Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens\\imagemUsuario.jpg";
+                    string Name = Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario.jpg";
                     Writer = new BinaryWriter(new FileStream(Name, FileMode.Create));
                     for (int i = 0; i < MyData.Length; i++)
                     {

@@ -30,7 +30,7 @@ namespace WakeMeUp
         protected void LinkButtonExercicios_Click(object sender, EventArgs e)
         {
             if (Session["login"] != null)
-                Response.Redirect("Exercicio.aspx");
+                Response.Redirect("Atividades.aspx");
             else Response.Redirect("index.aspx");
         }
         protected void LinkButtonPerfil_Click(object sender, EventArgs e)
