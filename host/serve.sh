@@ -7,6 +7,7 @@ root=$(cd "$1" && pwd)
 port=$2
 fastcgi_port=${3:-$((port + 1000))}
 run=$(mktemp -d)
+chmod 755 "$run"  # nginx workers may run as another user
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null; wait; rm -rf "$run"' EXIT
 trap 'exit 0' INT TERM

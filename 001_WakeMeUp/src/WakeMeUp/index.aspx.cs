@@ -30,6 +30,7 @@ namespace WakeMeUp
                 FormsAuthentication.RedirectFromLoginPage(TextBoxLogin.Text, false);
                 Session["login"] = usuario;
                 Session.Timeout = 1;
+                Response.Redirect("Perfil.aspx");
             }
             else
             {
