@@ -25,7 +25,7 @@ namespace WakeMeUp.Tests
             var navegador = new Navegador(servidores.UrlSite);
             navegador.Abrir("index.aspx");
             navegador.Clicar("ButtonCadastrar", "TextBoxNome", "Ana", "TextBoxSobrenome", "Silva", "TextBoxEmail", login + "@exemplo.com",
-                "TextBoxloginCadastro", login, "TextBoxSenhaCadastro", "segredo", "TextBoxPeso", "70", "TextBoxAltura", "1,70", "RadioButtonFem", "on");
+                "TextBoxloginCadastro", login, "TextBoxSenhaCadastro", "segredo", "TextBoxPeso", "70", "TextBoxAltura", "1,70");
             return navegador;
         }
 
@@ -61,7 +61,9 @@ namespace WakeMeUp.Tests
         [Fact]
         public void Entrar_ComSenhaErrada_MostraOErro()
         {
-            Navegador navegador = Cadastrar();
+            Cadastrar();
+            var navegador = new Navegador(servidores.UrlSite);
+            navegador.Abrir("index.aspx");
             navegador.Clicar("Button1", "TextBoxLogin", login, "TextBoxSenha", "errada");
 
             Assert.Contains("Login ou Senha invalida, tente outra vez!", navegador.Html);

@@ -17,7 +17,7 @@
         Peso <asp:TextBox ID="TextBoxPeso" runat="server" /> kg<br />
         Altura <asp:TextBox ID="TextBoxAltura" runat="server" /> m<br />
         <asp:RadioButton ID="RadioButtonMasc" runat="server" GroupName="Sexo" Text="Masculino" />
-        <asp:RadioButton ID="RadioButtonFem" runat="server" GroupName="Sexo" Text="Feminino" /><br />
+        <asp:RadioButton ID="RadioButtonFem" runat="server" GroupName="Sexo" Text="Feminino" Checked="true" /><br />
         <asp:Button ID="ButtonCadastrar" runat="server" Text="Cadastrar" OnClick="ButtonCadastrar_Click" />
     </p>
 </asp:Content>
