@@ -51,7 +51,7 @@ static class Program
                     {
                         case 0x12: PreLogin(w); break;
                         case 0x10: Login(w); break;
-                        case 0x01: Run(w, Encoding.Unicode.GetString(message, AllHeaders(message), message.Length - AllHeaders(message)), null, false); break;
+                        case 0x01: int texto = AllHeaders(message); Run(w, Encoding.Unicode.GetString(message, texto, message.Length - texto), null, false); break;
                         case 0x03: Rpc(w, message); break;
                         case 0x06: Done(w, 0xFD, 0x0020, 0); break;
                         default: throw new IOException("unsupported TDS packet type " + type);

@@ -37,8 +37,7 @@ namespace WakeMeUp.Tests
 
         public string Valor(string id)
         {
-            return Regex.Matches(Html, "<input ([^>]*)>").Cast<Match>().Select(m => Atributos(m.Groups[1].Value))
-                .Where(a => a.ContainsKey("id") && a["id"].EndsWith("_" + id) && a.ContainsKey("value")).Select(a => a["value"]).FirstOrDefault();
+            return Inputs().Where(a => a["id"].EndsWith("_" + id) && a.ContainsKey("value")).Select(a => a["value"]).FirstOrDefault();
         }
 
         /// <summary>Clicks the button <paramref name="botao"/> after filling in the fields given as pairs of ID and value.</summary>
@@ -63,12 +62,7 @@ namespace WakeMeUp.Tests
         {
             var valores = new List<KeyValuePair<string, string>>();
             Func<string, int> campo = id => Enumerable.Range(0, campos.Length / 2).Where(k => id == campos[2 * k] || id.EndsWith("_" + campos[2 * k])).DefaultIfEmpty(-1).First();
-            var inputs = Regex.Matches(Html, "<input ([^>]*)>").Cast<Match>().Select(m => Atributos(m.Groups[1].Value)).Where(a => a.ContainsKey("name")).ToList();
-            foreach (Dictionary<string, string> a in inputs)
-            {
-                a["id"] = a.ContainsKey("id") ? a["id"] : "";
-                a["type"] = a.ContainsKey("type") ? a["type"] : "text";
-            }
+            List<Dictionary<string, string>> inputs = Inputs();
             var gruposEscolhidos = inputs.Where(a => a["type"] == "radio" && campo(a["id"]) >= 0).Select(a => a["name"]).ToList();
             foreach (Dictionary<string, string> a in inputs)
             {
@@ -104,11 +98,24 @@ namespace WakeMeUp.Tests
                 var multipart = new MultipartFormDataContent();
                 foreach (KeyValuePair<string, string> v in valores)
                     multipart.Add(new StringContent(v.Value), "\"" + v.Key + "\"");
-                string nome = Regex.Match(Html, "<input[^>]*type=\"file\"[^>]*name=\"([^\"]+)\"[^>]*id=\"[^\"]*_" + arquivoId + "\"").Groups[1].Value;
+                string nome = inputs.First(a => a["type"] == "file" && a["id"].EndsWith("_" + arquivoId))["name"];
                 multipart.Add(new ByteArrayContent(arquivo), "\"" + nome + "\"", "\"foto.jpg\"");
                 conteudo = multipart;
             }
             Guardar(http.PostAsync(new Uri(Endereco, acao), conteudo).Result);
+        }
+
+        /// <summary>The page's named inputs, each with its attributes; id and type are always there.</summary>
+        private List<Dictionary<string, string>> Inputs()
+        {
+            List<Dictionary<string, string>> inputs = Regex.Matches(Html, "<input ([^>]*)>").Cast<Match>()
+                .Select(m => Atributos(m.Groups[1].Value)).Where(a => a.ContainsKey("name")).ToList();
+            foreach (Dictionary<string, string> a in inputs)
+            {
+                a["id"] = a.ContainsKey("id") ? a["id"] : "";
+                a["type"] = a.ContainsKey("type") ? a["type"] : "text";
+            }
+            return inputs;
         }
 
         private static Dictionary<string, string> Atributos(string texto)
