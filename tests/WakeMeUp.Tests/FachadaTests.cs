@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using WakeMeUp.basicas;
 using WakeMeUp.exceptions;
 using WakeMeUp.fachada;
@@ -152,6 +153,22 @@ namespace WakeMeUp.Tests
 
             fachada.removerMotivador(motivador, motivado);
             Assert.Empty(fachada.buscarTodosMotivadores(motivado));
+
+            fachada.adicionarMotivador(motivador, motivado);
+            fachada.remover(motivador);
+            Assert.Empty(fachada.buscarTodosMotivadores(motivado));
+        }
+
+        [Fact]
+        public void Consultas_AoMesmoTempo_CadaUmaComSuaConexao()
+        {
+            Usuario usuario = Cadastrar();
+            Parallel.For(0, 40, i =>
+            {
+                fachada.adicionarAtividade(new Atividade("Corrida", 20, 1, 200, data), usuario);
+                Assert.Equal(usuario.Id, Buscar(usuario.Login).Id);
+            });
+            Assert.Equal(40, fachada.buscarAtividades(usuario).Count);
         }
 
         [Fact]

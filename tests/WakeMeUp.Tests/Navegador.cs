@@ -15,10 +15,11 @@ namespace WakeMeUp.Tests
     public class Navegador
     {
         private readonly HttpClient http;
+        private readonly CookieContainer cookies = new CookieContainer();
 
         public Navegador(string raiz)
         {
-            http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(raiz), Timeout = TimeSpan.FromMinutes(3) };
+            http = new HttpClient(new HttpClientHandler { CookieContainer = cookies }) { BaseAddress = new Uri(raiz), Timeout = TimeSpan.FromMinutes(3) };
         }
 
         public string Html { get; private set; }
@@ -33,6 +34,12 @@ namespace WakeMeUp.Tests
         public byte[] Baixar(string endereco)
         {
             return http.GetByteArrayAsync(new Uri(Endereco, endereco)).Result;
+        }
+
+        /// <summary>Drops the session cookie, as when the session has expired; the login cookie stays.</summary>
+        public void EsquecerSessao()
+        {
+            cookies.GetCookies(http.BaseAddress)["ASP.NET_SessionId"].Expired = true;
         }
 
         public string Valor(string id)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
 using WakeMeUp.basicas;
 using WakeMeUp.fachada;
@@ -20,12 +21,12 @@ namespace WakeMeUp.Tests
             this.servidores = servidores;
         }
 
-        private Navegador Cadastrar()
+        private Navegador Cadastrar(string altura = "1,70")
         {
             var navegador = new Navegador(servidores.UrlSite);
             navegador.Abrir("index.aspx");
             navegador.Clicar("ButtonCadastrar", "TextBoxNome", "Ana", "TextBoxSobrenome", "Silva", "TextBoxEmail", login + "@exemplo.com",
-                "TextBoxloginCadastro", login, "TextBoxSenhaCadastro", "segredo", "TextBoxPeso", "70", "TextBoxAltura", "1,70");
+                "TextBoxloginCadastro", login, "TextBoxSenhaCadastro", "segredo", "TextBoxPeso", "70", "TextBoxAltura", altura);
             return navegador;
         }
 
@@ -46,6 +47,9 @@ namespace WakeMeUp.Tests
         [Fact]
         public void CadastrarEEntrar_MostraOPerfilComIMCEFraseDoServico()
         {
+            Cadastrar("");
+            Assert.Equal(0, Gravado().Id);
+
             Navegador navegador = Entrar();
 
             Assert.Equal("Perfil.aspx", navegador.Pagina);
@@ -56,6 +60,9 @@ namespace WakeMeUp.Tests
             Assert.Matches("Motivação do dia: </span>\\s*\\S", navegador.Html);
             Assert.Contains("imagens/default.jpg", navegador.Html);
             Assert.Matches("<td>\\d+/\\d+/\\d+</td><td>70</td>", navegador.Html);
+
+            Assert.Contains("Login já cadastrado, escolha outro!", Cadastrar().Html);
+            Assert.Single(Gravado().Peso);
         }
 
         [Fact]
@@ -73,7 +80,12 @@ namespace WakeMeUp.Tests
         public void AdicionarPeso_ApareceNoPerfilENoGrafico()
         {
             Navegador navegador = Entrar();
+            navegador.Clicar("ButtonAlterarPeso", "TextBoxNovoPeso", "");
+            Assert.Single(Gravado().Peso);
+
             navegador.Clicar("ButtonAlterarPeso", "TextBoxNovoPeso", "72");
+            Assert.Contains("1,7m - 72kg", navegador.Html);
+            Assert.Contains("Parabéns! Você está em seu peso normal!", navegador.Html); // IMC 24,91
             navegador.Abrir("Perfil.aspx");
 
             Assert.Contains("1,7m - 72kg", navegador.Html);
@@ -86,6 +98,8 @@ namespace WakeMeUp.Tests
             Navegador navegador = Entrar();
             navegador.Abrir("EditarUsuario.aspx");
             Assert.Equal("70", navegador.Valor("TextBoxPeso"));
+            navegador.Clicar("Button1", "TextBoxAltura", "");
+            Assert.Equal(1.7, Gravado().Altura);
 
             navegador.Clicar("Button1", "TextBoxNome", "Carla", "TextBoxAltura", "1,60");
             navegador.Abrir("Perfil.aspx");
@@ -96,17 +110,24 @@ namespace WakeMeUp.Tests
         }
 
         [Fact]
-        public void EnviarFoto_NaEdicao_EServidaNoPerfil()
+        public void EnviarFoto_NaEdicao_EServidaASeuUsuarioEmCadaPagina()
         {
-            byte[] foto = new byte[12000];
+            byte[] foto = new byte[12000], outraFoto = new byte[12000];
             new Random(3).NextBytes(foto);
-            Navegador navegador = Entrar();
+            new Random(4).NextBytes(outraFoto);
+            Navegador navegador = Entrar(), outro = new SiteTests(servidores).Entrar();
             navegador.Abrir("EditarUsuario.aspx");
             navegador.Clicar("Button1", "FileUpload1", foto);
-            navegador.Abrir("Perfil.aspx");
+            outro.Abrir("EditarUsuario.aspx");
+            outro.Clicar("Button1", "FileUpload1", outraFoto);
 
-            string imagem = Regex.Match(navegador.Html, "src=\"([^\"]*imagemUsuario.jpg)\"").Groups[1].Value;
-            Assert.Equal(foto, navegador.Baixar(imagem));
+            foreach (string pagina in new[] { "Perfil.aspx", "Atividades.aspx", "Dieta.aspx" })
+            {
+                navegador.Abrir(pagina);
+                outro.Abrir(pagina);
+                string imagem = Regex.Match(navegador.Html, "src=\"([^\"]*imagemUsuario\\d*.jpg)\"").Groups[1].Value;
+                Assert.Equal(foto, navegador.Baixar(imagem));
+            }
         }
 
         [Fact]
@@ -116,13 +137,15 @@ namespace WakeMeUp.Tests
             navegador.Abrir("Atividades.aspx");
             navegador.Clicar("ButtonAdicionar", "DropDownListAtividades", "Caminhada", "DropDownListIntensidade", "Baixa", "TextBoxDuracao", "10");
             navegador.Clicar("ButtonAdicionar", "DropDownListAtividades", "Futebol", "DropDownListIntensidade", "Alta", "TextBoxDuracao", "10");
+            navegador.Clicar("ButtonAdicionar", "TextBoxDuracao", "");
 
             Assert.Equal("244,4", navegador.Valor("TextBoxConsumo"));
             Assert.Contains("<td>Caminhada</td>", navegador.Html);
             Assert.Contains("<td>Futebol</td>", navegador.Html);
 
             navegador.Clicar("Button1");
-            Assert.Equal(244, Assert.Single(Gravado().Atividade).Calorias);
+            Assert.Equal(new[] { "Caminhada 10 0 36", "Futebol 10 2 208" },
+                Gravado().Atividade.Select(a => a.Tipo + " " + a.Duracao + " " + a.Intensidade + " " + a.Calorias));
         }
 
         [Fact]
@@ -132,6 +155,7 @@ namespace WakeMeUp.Tests
             navegador.Abrir("Dieta.aspx");
             navegador.Clicar("Button1", "DropDownList1", "Feijão", "TextBox1", "2");
             navegador.Clicar("Button1", "DropDownList1", "Arroz", "TextBox1", "3");
+            navegador.Clicar("Button1", "TextBox1", "");
 
             Assert.Equal("97", navegador.Valor("TextBoxConsumo"));
             Assert.Contains("<td>Arroz</td>", navegador.Html);
@@ -151,6 +175,22 @@ namespace WakeMeUp.Tests
             navegador.Abrir("Default.aspx");
             navegador.Clicar("Button1");
             Assert.Equal("Perfil.aspx", navegador.Pagina);
+        }
+
+        [Fact]
+        public void SessaoExpirada_PaginasVoltamAoLogin()
+        {
+            Navegador navegador = Entrar();
+            navegador.Abrir("Atividades.aspx");
+            navegador.EsquecerSessao();
+            navegador.Clicar("Button1");
+            Assert.Equal("index.aspx", navegador.Pagina);
+
+            foreach (string pagina in new[] { "Perfil.aspx", "Dieta.aspx", "EditarUsuario.aspx" })
+            {
+                navegador.Abrir(pagina);
+                Assert.Equal("index.aspx", navegador.Pagina);
+            }
         }
 
         [Fact]

@@ -16,7 +16,9 @@
         <asp:DropDownList ID="DropDownListAtividades" runat="server" />
         <asp:DropDownList ID="DropDownListIntensidade" runat="server" />
         Duração <asp:TextBox ID="TextBoxDuracao" runat="server" /> min
-        <asp:Button ID="ButtonAdicionar" runat="server" Text="Adicionar" OnClick="ButtonAdicionar_Click" />
+        <asp:RequiredFieldValidator runat="server" ControlToValidate="TextBoxDuracao" ValidationGroup="Atividade" Display="Dynamic" Text="Informe a duração" />
+        <asp:CompareValidator runat="server" ControlToValidate="TextBoxDuracao" ValidationGroup="Atividade" Display="Dynamic" Operator="DataTypeCheck" Type="Integer" Text="Valor inválido" />
+        <asp:Button ID="ButtonAdicionar" runat="server" ValidationGroup="Atividade" Text="Adicionar" OnClick="ButtonAdicionar_Click" />
     </p>
     <asp:GridView ID="GridViewAtividades" runat="server" />
     <p>

@@ -17,6 +17,8 @@ namespace WakeMeUp
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (Session["login"] == null)
+                Response.Redirect("index.aspx");
             if (!IsPostBack)
             {
                 Usuario usuario = (Usuario)Session["login"];               
@@ -39,13 +41,13 @@ namespace WakeMeUp
                 {
 
                     Byte[] blob = foto[0].Imagem;
-                    BinaryWriter binaryWriter = new BinaryWriter(new FileStream(Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario.jpg", FileMode.Create));
+                    BinaryWriter binaryWriter = new BinaryWriter(new FileStream(Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario" + usuario.Id + ".jpg", FileMode.Create));
                     for (int i = 0; i < blob.Length; i++)
                     {
                         binaryWriter.Write(blob[i]);
                     }
                     binaryWriter.Close();
-                    Image1.ImageUrl = "~/imagens/imagemUsuario.jpg";
+                    Image1.ImageUrl = "~/imagens/imagemUsuario" + usuario.Id + ".jpg";
                 }
 
 
@@ -123,6 +125,8 @@ namespace WakeMeUp
         {
             String atividade = "";
             double calorias = 0;
+            if (!IsValid)
+                return;
             int duracao = Convert.ToInt32(TextBoxDuracao.Text);
             double multiplicador = 0;
             String intensidadeSt = "";
@@ -189,11 +193,15 @@ namespace WakeMeUp
         }
         protected void Button1_Click(object sender, EventArgs e)
         {
-            int calorias = Convert.ToInt32(Convert.ToDouble(TextBoxConsumo.Text));
             Fachada fachada = Fachada.getInstacia();
             Usuario usuario = (Usuario)Session["login"];
-            Atividade atividade = new Atividade("atividade", 30, 2, calorias, DateTime.Now.Date);
-            fachada.adicionarAtividade(atividade, usuario);
+            foreach (DataRow linha in ((DataTable)this.ViewState["DataTable"]).Rows)
+            {
+                int calorias = Convert.ToInt32(Convert.ToDouble(linha[3]));
+                int intensidade = DropDownListIntensidade.Items.IndexOf(DropDownListIntensidade.Items.FindByText((String)linha[2]));
+                Atividade atividade = new Atividade((String)linha[0], Convert.ToInt32(linha[1]), intensidade, calorias, DateTime.Now.Date);
+                fachada.adicionarAtividade(atividade, usuario);
+            }
         }
     }
 }

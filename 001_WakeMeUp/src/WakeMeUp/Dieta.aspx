@@ -15,7 +15,9 @@
     <p>
         <asp:DropDownList ID="DropDownList1" runat="server" />
         Quantidade <asp:TextBox ID="TextBox1" runat="server" />
-        <asp:Button ID="Button1" runat="server" Text="Adicionar" OnClick="Button1_Click" />
+        <asp:RequiredFieldValidator runat="server" ControlToValidate="TextBox1" ValidationGroup="Alimento" Display="Dynamic" Text="Informe a quantidade" />
+        <asp:CompareValidator runat="server" ControlToValidate="TextBox1" ValidationGroup="Alimento" Display="Dynamic" Operator="DataTypeCheck" Type="Integer" Text="Valor inválido" />
+        <asp:Button ID="Button1" runat="server" ValidationGroup="Alimento" Text="Adicionar" OnClick="Button1_Click" />
     </p>
     <asp:GridView ID="GridView1" runat="server" />
     <asp:Literal ID="Literal" runat="server" />

@@ -17,6 +17,8 @@ namespace WakeMeUp
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (Session["login"] == null)
+                Response.Redirect("index.aspx");
             if (!IsPostBack)
             {
                 Usuario usuario = (Usuario)Session["login"];                
@@ -37,13 +39,13 @@ namespace WakeMeUp
                 {
 
                     Byte[] blob = foto[0].Imagem;
-                    BinaryWriter binaryWriter = new BinaryWriter(new FileStream(Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario.jpg", FileMode.Create));
+                    BinaryWriter binaryWriter = new BinaryWriter(new FileStream(Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario" + usuario.Id + ".jpg", FileMode.Create));
                     for (int i = 0; i < blob.Length; i++)
                     {
                         binaryWriter.Write(blob[i]);
                     }
                     binaryWriter.Close();
-                    Image1.ImageUrl = "~/imagens/imagemUsuario.jpg";
+                    Image1.ImageUrl = "~/imagens/imagemUsuario" + usuario.Id + ".jpg";
                 }
                 
 
@@ -75,6 +77,8 @@ namespace WakeMeUp
         {
             String item = "";
             int calorias = 0;
+            if (!IsValid)
+                return;
             int quantidade = Convert.ToInt32(TextBox1.Text);
             switch (DropDownList1.SelectedIndex)
             {

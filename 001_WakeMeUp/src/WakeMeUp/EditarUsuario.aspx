@@ -17,9 +17,11 @@
         <asp:Label ID="LabelNome" runat="server" Text="Nome" /> <asp:TextBox ID="TextBoxNome" runat="server" /><br />
         <asp:Label ID="LabelSobrenome" runat="server" Text="Sobrenome" /> <asp:TextBox ID="TextBoxSobrenome" runat="server" /><br />
         <asp:Label ID="LabelDataNascimento" runat="server" Text="Nascimento" /> <asp:TextBox ID="TextBoxDataNascimento" runat="server" /><br />
-        <asp:Label ID="LabelAltura" runat="server" Text="Altura" /> <asp:TextBox ID="TextBoxAltura" runat="server" /> <asp:Label ID="LabelMetro" runat="server" Text="m" /><br />
+        <asp:Label ID="LabelAltura" runat="server" Text="Altura" /> <asp:TextBox ID="TextBoxAltura" runat="server" /> <asp:Label ID="LabelMetro" runat="server" Text="m" />
+        <asp:RequiredFieldValidator runat="server" ControlToValidate="TextBoxAltura" ValidationGroup="Edicao" Display="Dynamic" Text="Informe a altura" />
+        <asp:CompareValidator runat="server" ControlToValidate="TextBoxAltura" ValidationGroup="Edicao" Display="Dynamic" Operator="DataTypeCheck" Type="Double" EnableClientScript="false" Text="Valor inválido" /><br />
         <asp:Label ID="LabelPeso" runat="server" Text="Peso" /> <asp:TextBox ID="TextBoxPeso" runat="server" /> <asp:Label ID="LabelKilo" runat="server" Text="kg" /><br />
         <asp:Label ID="LabelFoto" runat="server" Text="Foto" /> <asp:FileUpload ID="FileUpload1" runat="server" /><br />
-        <asp:Button ID="Button1" runat="server" Text="Salvar" OnClick="ButtonSalvar_Click" />
+        <asp:Button ID="Button1" runat="server" ValidationGroup="Edicao" Text="Salvar" OnClick="ButtonSalvar_Click" />
     </p>
 </asp:Content>

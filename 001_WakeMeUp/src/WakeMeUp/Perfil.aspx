@@ -27,6 +27,8 @@
     </p>
     <p>
         Novo peso <asp:TextBox ID="TextBoxNovoPeso" runat="server" /> kg
-        <asp:Button ID="ButtonAlterarPeso" runat="server" Text="Adicionar peso" OnClick="ButtonAdicionarPeso_Click" />
+        <asp:RequiredFieldValidator runat="server" ControlToValidate="TextBoxNovoPeso" ValidationGroup="Peso" Display="Dynamic" Text="Informe o peso" />
+        <asp:CompareValidator runat="server" ControlToValidate="TextBoxNovoPeso" ValidationGroup="Peso" Display="Dynamic" Operator="DataTypeCheck" Type="Double" EnableClientScript="false" Text="Valor inválido" />
+        <asp:Button ID="ButtonAlterarPeso" runat="server" ValidationGroup="Peso" Text="Adicionar peso" OnClick="ButtonAdicionarPeso_Click" />
     </p>
 </asp:Content>

@@ -29,7 +29,7 @@ namespace WakeMeUp
             {
                 FormsAuthentication.RedirectFromLoginPage(TextBoxLogin.Text, false);
                 Session["login"] = usuario;
-                Session.Timeout = 1;
+                Session.Timeout = 30;
                 Response.Redirect("Perfil.aspx");
             }
             else
@@ -42,6 +42,8 @@ namespace WakeMeUp
 
         protected void ButtonCadastrar_Click(object sender, EventArgs e)
         {
+            if (!IsValid)
+                return;
             String tempNome = TextBoxNome.Text;
             String tempSobrenome = TextBoxSobrenome.Text;
             String tempEmail = TextBoxEmail.Text;
@@ -57,6 +59,11 @@ namespace WakeMeUp
             Fachada fachada = Fachada.getInstacia();
             Usuario usuario = new Usuario(tempNome, tempSobrenome, tempEmail, tempLogin, tempSenha, sexo, tempAltura, new DateTime(1988, 5, 15));
 
+            if (fachada.buscarPorLogin(usuario).Id != 0)
+            {
+                LabelErro.Text = "Login já cadastrado, escolha outro!";
+                return;
+            }
             fachada.cadastrar(usuario);
             fachada.adicionarPeso(new Peso(tempPeso, DateTime.Now.Date), fachada.buscarPorLogin(usuario));
         }

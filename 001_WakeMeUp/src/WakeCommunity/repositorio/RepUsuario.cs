@@ -213,7 +213,7 @@ namespace WakeMeUp.repositorio
 
                 String consultaSql = "SELECT * FROM usuario WHERE Login = @Login";
 
-                SqlCommand command = new SqlCommand(consultaSql, this.conexao.getConnection());
+                SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@Login", usuario.Login);
 
                 reader = command.ExecuteReader();
@@ -289,7 +289,7 @@ namespace WakeMeUp.repositorio
 
                 String consultaSql = "SELECT * FROM atividade WHERE IdUsuario = @ID";
 
-                SqlCommand command = new SqlCommand(consultaSql, this.conexao.getConnection());
+                SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
                 reader = command.ExecuteReader();
@@ -339,7 +339,7 @@ namespace WakeMeUp.repositorio
 
                 String consultaSql = "SELECT * FROM mensagem WHERE IdUsuario = @ID";
 
-                SqlCommand command = new SqlCommand(consultaSql, this.conexao.getConnection());
+                SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
                 reader = command.ExecuteReader();
@@ -386,7 +386,7 @@ namespace WakeMeUp.repositorio
 
                 String consultaSql = "SELECT * FROM metas WHERE IdUsuario = @ID";
 
-                SqlCommand command = new SqlCommand(consultaSql, this.conexao.getConnection());
+                SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
                 reader = command.ExecuteReader();
@@ -440,7 +440,7 @@ namespace WakeMeUp.repositorio
 
                 String consultaSql = "SELECT * FROM peso WHERE IdUsuario = @ID";
 
-                SqlCommand command = new SqlCommand(consultaSql, this.conexao.getConnection());
+                SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
                 reader = command.ExecuteReader();
@@ -485,7 +485,7 @@ namespace WakeMeUp.repositorio
 
                 String consultaSql = "SELECT * FROM refeicao WHERE IdUsuario = @ID";
 
-                SqlCommand command = new SqlCommand(consultaSql, this.conexao.getConnection());
+                SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
                 reader = command.ExecuteReader();
@@ -546,7 +546,7 @@ namespace WakeMeUp.repositorio
 
                 String consultaSql = "SELECT * FROM motivacao WHERE IDUsuarioMotivado = @ID";
 
-                SqlCommand command = new SqlCommand(consultaSql, this.conexao.getConnection());
+                SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", motivado.Id);
 
                 reader = command.ExecuteReader();
@@ -589,7 +589,7 @@ namespace WakeMeUp.repositorio
 
                 String consultaSql = "SELECT * FROM foto WHERE IdUsuario = @ID";
 
-                SqlCommand command = new SqlCommand(consultaSql, this.conexao.getConnection());
+                SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
                 reader = command.ExecuteReader();
@@ -666,7 +666,7 @@ namespace WakeMeUp.repositorio
         private void removerTodosMotivadores(Usuario usuario)
         {
             SqlCommand comando = new SqlCommand();
-            comando.CommandText = "DELETE FROM motivacao WHERE IDUsuarioMotivado = @ID";
+            comando.CommandText = "DELETE FROM motivacao WHERE IDUsuarioMotivado = @ID OR IDUsuarioMotivador = @ID";
             comando.Parameters.AddWithValue("@ID", usuario.Id);
             conexao.executarQuery(comando);
         }
@@ -693,7 +693,7 @@ namespace WakeMeUp.repositorio
 
                 String consultaSql = "SELECT * FROM usuario WHERE ID = @ID";
 
-                SqlCommand command = new SqlCommand(consultaSql, this.conexao.getConnection());
+                SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID",id);
 
                 reader = command.ExecuteReader();

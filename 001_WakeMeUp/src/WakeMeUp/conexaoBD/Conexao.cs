@@ -4,19 +4,18 @@ namespace WakeMeUp.conexaoBD
 {
     public class Conexao
     {
-        private SqlConnection mySqlConnection;
-        private SqlCommand mySqlCommand;
+        private string stringConexao;
 
         private static Conexao instancia;
 
         public Conexao()
         {
 
-            mySqlConnection = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString);
+            stringConexao = System.Configuration.ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
 
         }
 
-        public void fechar()
+        public void fechar(SqlConnection mySqlConnection)
         {
             if (mySqlConnection.State == System.Data.ConnectionState.Open)
             {
@@ -37,22 +36,23 @@ namespace WakeMeUp.conexaoBD
 
         public void executarQuery(SqlCommand sqlComando)
         {
+            SqlConnection mySqlConnection = getConnection();
             try
             {
-                mySqlCommand = sqlComando;
+                SqlCommand mySqlCommand = sqlComando;
                 mySqlCommand.Connection = mySqlConnection;
                 mySqlConnection.Open();
                 mySqlCommand.ExecuteNonQuery();
             }
             finally
             {
-                fechar();
+                fechar(mySqlConnection);
             }
         }
 
         public SqlConnection getConnection()
         {
-            return mySqlConnection;
+            return new SqlConnection(stringConexao);
         }
 
     }

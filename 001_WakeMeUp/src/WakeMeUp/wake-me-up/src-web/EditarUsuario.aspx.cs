@@ -14,6 +14,8 @@ namespace WakeMeUp
         {
             Fachada fachada = Fachada.getInstacia();
             Usuario usr = (Usuario)Session["login"];
+            if (usr == null)
+                Response.Redirect("index.aspx");
 
             if (!IsPostBack)
             {
@@ -60,6 +62,8 @@ namespace WakeMeUp
         {
             Fachada fachada = Fachada.getInstacia();
             Usuario usr = (Usuario)Session["login"];
+            if (!IsValid)
+                return;
 
             string email = TextBoxEmail.Text;
             string nome = TextBoxNome.Text;

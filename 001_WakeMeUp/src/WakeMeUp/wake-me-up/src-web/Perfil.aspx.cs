@@ -19,6 +19,8 @@ namespace WakeMeUp
         protected void Page_Load(object sender, EventArgs e)
         {
             Usuario usr = (Usuario)Session["login"];
+            if (usr == null)
+                Response.Redirect("index.aspx");
             LabelNomePerfil.Text = usr.Nome + "!";
             LabelNomePerfil.Font.Bold = true;
             LabelNomePerfil.Font.Size = 15;
@@ -50,14 +52,14 @@ namespace WakeMeUp
                 {
                     byte[] MyData = foto[0].Imagem;
                     BinaryWriter Writer = null;
-                    string Name = Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario.jpg";
+                    string Name = Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario" + usr.Id + ".jpg";
                     Writer = new BinaryWriter(new FileStream(Name, FileMode.Create));
                     for (int i = 0; i < MyData.Length; i++)
                     {
                         Writer.Write(MyData[i]);
                     }
                     Writer.Close();
-                    Image1.ImageUrl = "~/imagens/imagemUsuario.jpg";
+                    Image1.ImageUrl = "~/imagens/imagemUsuario" + usr.Id + ".jpg";
                 }
             criarGrafico(usr.Peso);
         }
@@ -88,28 +90,28 @@ namespace WakeMeUp
                 mensagem = "Cuidado! Você está abaixo do peso ideal";
                 LabelResultadoIMC.ForeColor = Color.FromArgb(255, 36, 36);
             }
-            else if ((imc > 18.5) && (imc < 24.9))
+            else if ((imc >= 18.5) && (imc < 25))
             {
                 mensagem = "Parabéns! Você está em seu peso normal!";
                 LabelResultadoIMC.ForeColor = Color.FromArgb(0, 255, 0);
                 imcNormal = true;
             }
-            else if ((imc > 25) && (imc < 29.9))
+            else if ((imc >= 25) && (imc < 30))
             {
                 mensagem = "Atenção! Você está acima de seu peso ideal(sobrepeso)";
                 LabelResultadoIMC.ForeColor = Color.FromArgb(255, 156, 0);
             }
-            else if ((imc > 30) && (imc < 34.9))
+            else if ((imc >= 30) && (imc < 35))
             {
                 mensagem = "Cuidado! Você possui Obesidade grau I";
                 LabelResultadoIMC.ForeColor = Color.FromArgb(255, 0, 0);
             }
-            else if ((imc > 35) && (imc < 39.9))
+            else if ((imc >= 35) && (imc < 40))
             {
                 mensagem = "Cuidado! Você possui Obesidade grau II";
                 LabelResultadoIMC.ForeColor = Color.FromArgb(202, 0, 0);
             }
-            else if (imc > 40)
+            else if (imc >= 40)
             {
                 mensagem = "Cuidado! Você possui Obesidade grau III";
                 LabelResultadoIMC.ForeColor = Color.FromArgb(121, 0, 0);
@@ -157,12 +159,15 @@ namespace WakeMeUp
 
         protected void ButtonAdicionarPeso_Click(object sender, EventArgs e)
         {
+            if (!IsValid)
+                return;
             Fachada fachada = Fachada.getInstacia();
             Peso peso = new Peso(Convert.ToDouble(TextBoxNovoPeso.Text), DateTime.Now.Date);
             Usuario usr = (Usuario)Session["login"];
             fachada.adicionarPeso(peso, usr);   
             Usuario user = fachada.buscarPorLogin(usr);
             Session["login"] = user;
+            Response.Redirect("Perfil.aspx");
         }
 
 
