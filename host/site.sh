@@ -8,8 +8,8 @@ pids=()
 trap 'kill "${pids[@]}" 2>/dev/null; wait' EXIT
 trap 'exit 0' INT TERM
 dotnet "$here/stubs/SqlServerStandIn/bin/Debug/net10.0/SqlServerStandIn.dll" 14330 "${DB:-/tmp/wakemeup.db}" \
-    "$here/001_WakeMeUp/src/WakeMeUp/conexaoBD/WakeMeUp.sql" &
+    "$here/WakeMeUp/conexaoBD/WakeMeUp.sql" &
 pids+=($!)
-"$here/host/serve.sh" "$here/001_WakeMeUp/src/WakeMeUp" 8080 &
+"$here/host/serve.sh" "$here/WakeMeUp" 8080 &
 pids+=($!)
 wait -n

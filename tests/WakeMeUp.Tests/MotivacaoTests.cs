@@ -13,7 +13,7 @@ namespace WakeMeUp.Tests
         [Fact]
         public void GerarMotivacao_PeloProxyComoOPerfil_DevolveUmaDasFrasesDoServico()
         {
-            string fonte = File.ReadAllText(Path.Combine(Servidores.Raiz, "002_ServicoMotivacao", "src", "ServicoMotivacao", "Service1.asmx.cs"));
+            string fonte = File.ReadAllText(Path.Combine(Servidores.Raiz, "ServicoMotivacao", "Service1.asmx.cs"));
             var frases = Regex.Matches(fonte, "frase\\s*=\\s*\"(.+)\";").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
             Assert.Equal(31, frases.Count);
 

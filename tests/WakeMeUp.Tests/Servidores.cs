@@ -46,14 +46,14 @@ namespace WakeMeUp.Tests
             typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(cliente, true));
 
             string standIn = Directory.GetFiles(Path.Combine(Raiz, "stubs", "SqlServerStandIn", "bin"), "SqlServerStandIn.dll", SearchOption.AllDirectories).First();
-            Iniciar("dotnet", Aspas(standIn) + " " + banco + " " + Aspas(Path.Combine(temp, "wakemeup.db")) + " " + Aspas(Path.Combine(Raiz, "001_WakeMeUp", "src", "WakeMeUp", "conexaoBD", "WakeMeUp.sql")));
+            Iniciar("dotnet", Aspas(standIn) + " " + banco + " " + Aspas(Path.Combine(temp, "wakemeup.db")) + " " + Aspas(Path.Combine(Raiz, "WakeMeUp", "conexaoBD", "WakeMeUp.sql")));
 
             string raizSite = Path.Combine(temp, "site");
-            Copiar(Path.Combine(Raiz, "001_WakeMeUp", "src", "WakeMeUp"), raizSite);
+            Copiar(Path.Combine(Raiz, "WakeMeUp"), raizSite);
             string webConfig = Path.Combine(raizSite, "Web.config");
             File.WriteAllText(webConfig, File.ReadAllText(webConfig).Replace("127.0.0.1,14330", "127.0.0.1," + banco).Replace("http://127.0.0.1:8081/Service1.asmx", UrlServico));
             Iniciar("bash", Aspas(Path.Combine(Raiz, "host", "serve.sh")) + " " + Aspas(raizSite) + " " + site + " " + PortaLivre());
-            Iniciar("bash", Aspas(Path.Combine(Raiz, "host", "serve.sh")) + " " + Aspas(Path.Combine(Raiz, "002_ServicoMotivacao", "src", "ServicoMotivacao")) + " " + servico + " " + PortaLivre());
+            Iniciar("bash", Aspas(Path.Combine(Raiz, "host", "serve.sh")) + " " + Aspas(Path.Combine(Raiz, "ServicoMotivacao")) + " " + servico + " " + PortaLivre());
             foreach (int porta in new[] { banco, site, servico })
                 EsperarPorta(porta);
         }
