@@ -26,8 +26,8 @@ namespace WakeMeUp
                 LabelNomePerfil.Font.Bold = true;
                 LabelNomePerfil.Font.Size = 15;
 
-                int meu = usuario.Peso.Count;
-                LabelDescricaoUsuario.Text = usuario.Altura + "m - " + usuario.Peso[meu - 1].Kilogramas + "kg";
+                int quantidadePesos = usuario.Peso.Count;
+                LabelDescricaoUsuario.Text = usuario.Altura + "m - " + usuario.Peso[quantidadePesos - 1].Kilogramas + "kg";
 
 
                 Fachada fachada = Fachada.getInstacia();

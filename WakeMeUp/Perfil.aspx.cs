@@ -30,17 +30,17 @@ namespace WakeMeUp
             LabelSaudacaoUsuario.Font.Bold = true;
             LabelSaudacaoUsuario.Font.Size = 15;
 
-            int peso = usr.Peso.Count;
-            LabelDescricaoUsuario.Text = usr.Altura + "m - " + usr.Peso[peso-1].Kilogramas + "kg";
-            double imc = CalcularIMC(usr.Peso[peso-1].Kilogramas, usr.Altura);
+            int quantidadePesos = usr.Peso.Count;
+            LabelDescricaoUsuario.Text = usr.Altura + "m - " + usr.Peso[quantidadePesos-1].Kilogramas + "kg";
+            double imc = CalcularIMC(usr.Peso[quantidadePesos-1].Kilogramas, usr.Altura);
             LabelIMC.Text = Truncar(imc.ToString(), 5) + ". ";
             LabelIMC.Font.Size = 15;
             LabelResultadoIMC.Text = ResultadoIMC(imc, usr.Altura);
             LabelResultadoIMC.Font.Size = 11;
 
             LabelMotivacaoDoDia.Font.Bold = true;
-            WakeMeUp.motivacao.Service1 frase = new WakeMeUp.motivacao.Service1();
-            TextoMotivacional.Text = frase.GerarMotivacao();
+            WakeMeUp.motivacao.Service1 servico = new WakeMeUp.motivacao.Service1();
+            TextoMotivacional.Text = servico.GerarMotivacao();
 
             Fachada fachada = Fachada.getInstacia();
             List<Foto> foto = fachada.buscarFotos(usr);
@@ -50,15 +50,15 @@ namespace WakeMeUp
                 }
                 else
                 {
-                    byte[] MyData = foto[0].Imagem;
-                    BinaryWriter Writer = null;
+                    byte[] blob = foto[0].Imagem;
+                    BinaryWriter binaryWriter = null;
                     string Name = Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario" + usr.Id + ".jpg";
-                    Writer = new BinaryWriter(new FileStream(Name, FileMode.Create));
-                    for (int i = 0; i < MyData.Length; i++)
+                    binaryWriter = new BinaryWriter(new FileStream(Name, FileMode.Create));
+                    for (int i = 0; i < blob.Length; i++)
                     {
-                        Writer.Write(MyData[i]);
+                        binaryWriter.Write(blob[i]);
                     }
-                    Writer.Close();
+                    binaryWriter.Close();
                     Image1.ImageUrl = "~/imagens/imagemUsuario" + usr.Id + ".jpg";
                 }
             criarGrafico(usr.Peso);

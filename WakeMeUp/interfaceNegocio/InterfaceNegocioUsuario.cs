@@ -15,7 +15,7 @@ namespace WakeMeUp.interfaceNegocio
         Boolean removerAtividade(Atividade atividade);
         List<Atividade> buscarAtividades(Usuario usuario);
         Boolean adicionarMensagem(Mensagem mensagem, Usuario usuario);
-        Boolean removerMensagem(Mensagem mensagemo);
+        Boolean removerMensagem(Mensagem mensagem);
         List<Mensagem> buscarMensagens(Usuario usuario);
         Boolean adicionarMeta(Meta meta, Usuario usuario);
         Boolean removerMeta(Meta meta);
