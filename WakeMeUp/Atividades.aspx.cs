@@ -180,9 +180,7 @@ namespace WakeMeUp
 
             TextBoxConsumo.Text = (Convert.ToDouble(TextBoxConsumo.Text) + consumo) + "";
 
-            DataTable dataTable = new DataTable();
-
-            dataTable = (DataTable)this.ViewState["DataTable"];
+            DataTable dataTable = (DataTable)this.ViewState["DataTable"];
 
             dataTable.Rows.Add(atividade, duracao + "", intensidadeSt, consumo + "");
 

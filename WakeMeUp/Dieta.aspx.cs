@@ -111,9 +111,7 @@ namespace WakeMeUp
 
             TextBoxConsumo.Text = (Convert.ToInt32(TextBoxConsumo.Text) + consumo) + "";
 
-            DataTable dataTable = new DataTable();
-
-            dataTable = (DataTable)this.ViewState["DataTable"];
+            DataTable dataTable = (DataTable)this.ViewState["DataTable"];
 
             dataTable.Rows.Add(item, quantidade + "", consumo + "");
 

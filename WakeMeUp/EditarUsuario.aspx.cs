@@ -12,7 +12,6 @@ namespace WakeMeUp
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            Fachada fachada = Fachada.getInstacia();
             Usuario usr = (Usuario)Session["login"];
             if (usr == null)
                 Response.Redirect("index.aspx");
@@ -64,11 +63,6 @@ namespace WakeMeUp
             Usuario usr = (Usuario)Session["login"];
             if (!IsValid)
                 return;
-
-            string email = TextBoxEmail.Text;
-            string nome = TextBoxNome.Text;
-            string sobrenome = TextBoxSobrenome.Text;
-            double altura = Convert.ToDouble(TextBoxAltura.Text);
 
             usr.Email = TextBoxEmail.Text;
             usr.Nome = TextBoxNome.Text;

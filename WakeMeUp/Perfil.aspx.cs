@@ -51,9 +51,7 @@ namespace WakeMeUp
                 else
                 {
                     byte[] blob = foto[0].Imagem;
-                    BinaryWriter binaryWriter = null;
-                    string Name = Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario" + usr.Id + ".jpg";
-                    binaryWriter = new BinaryWriter(new FileStream(Name, FileMode.Create));
+                    BinaryWriter binaryWriter = new BinaryWriter(new FileStream(Request.ServerVariables["APPL_PHYSICAL_PATH"] + "imagens/imagemUsuario" + usr.Id + ".jpg", FileMode.Create));
                     for (int i = 0; i < blob.Length; i++)
                     {
                         binaryWriter.Write(blob[i]);
@@ -65,8 +63,7 @@ namespace WakeMeUp
         }
         private double CalcularIMC(double peso, double altura)
         {
-            double imc = peso / (altura * altura);
-            return imc;
+            return peso / (altura * altura);
         }
         private string Truncar(string texto, int tamanho)
         {
@@ -165,8 +162,7 @@ namespace WakeMeUp
             Peso peso = new Peso(Convert.ToDouble(TextBoxNovoPeso.Text), DateTime.Now.Date);
             Usuario usr = (Usuario)Session["login"];
             fachada.adicionarPeso(peso, usr);   
-            Usuario user = fachada.buscarPorLogin(usr);
-            Session["login"] = user;
+            Session["login"] = fachada.buscarPorLogin(usr);
             Response.Redirect("Perfil.aspx");
         }
 

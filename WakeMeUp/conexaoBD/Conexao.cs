@@ -39,10 +39,9 @@ namespace WakeMeUp.conexaoBD
             SqlConnection mySqlConnection = getConnection();
             try
             {
-                SqlCommand mySqlCommand = sqlComando;
-                mySqlCommand.Connection = mySqlConnection;
+                sqlComando.Connection = mySqlConnection;
                 mySqlConnection.Open();
-                mySqlCommand.ExecuteNonQuery();
+                sqlComando.ExecuteNonQuery();
             }
             finally
             {

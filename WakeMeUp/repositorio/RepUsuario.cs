@@ -209,14 +209,12 @@ namespace WakeMeUp.repositorio
                 conexao = this.conexao.getConnection();
                 conexao.Open();
 
-                SqlDataReader reader = null;
-
                 String consultaSql = "SELECT * FROM usuario WHERE Login = @Login";
 
                 SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@Login", usuario.Login);
 
-                reader = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
 
                 if (reader.Read())
                 {
@@ -250,26 +248,13 @@ namespace WakeMeUp.repositorio
                 }
             }
 
-            List<Foto> listaFoto = buscarFotos(user);
-            user.Album = listaFoto;
-
-            List<Peso> listaPeso = buscarPesos(user);
-            user.Peso = listaPeso;
-
-            List<Atividade> listaAtividade = buscarAtividades(user);
-            user.Atividade = listaAtividade;
-
-            List<Refeicao> listaRefeicao = buscarRefeicao(user);
-            user.Refeicao = listaRefeicao;
-
-            List<Mensagem> listaMensagem = buscarMensagens(user);
-            user.Mensagem = listaMensagem;
-
-            List<Meta> listaMeta = buscarMetas(user);
-            user.Meta = listaMeta;
-
-            List<Usuario> listaMotivadores = buscarTodosMotivadores(user);
-            user.Motivadores = listaMotivadores;
+            user.Album = buscarFotos(user);
+            user.Peso = buscarPesos(user);
+            user.Atividade = buscarAtividades(user);
+            user.Refeicao = buscarRefeicao(user);
+            user.Mensagem = buscarMensagens(user);
+            user.Meta = buscarMetas(user);
+            user.Motivadores = buscarTodosMotivadores(user);
 
             return user;
 
@@ -285,14 +270,12 @@ namespace WakeMeUp.repositorio
                 conexao = this.conexao.getConnection();
                 conexao.Open();
 
-                SqlDataReader reader = null;
-
                 String consultaSql = "SELECT * FROM atividade WHERE IdUsuario = @ID";
 
                 SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
-                reader = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {
                     Atividade atividade = new Atividade();
@@ -335,14 +318,12 @@ namespace WakeMeUp.repositorio
                 conexao = this.conexao.getConnection();
                 conexao.Open();
 
-                SqlDataReader reader = null;
-
                 String consultaSql = "SELECT * FROM mensagem WHERE IdUsuario = @ID";
 
                 SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
-                reader = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {
                     Mensagem mensagem = new Mensagem();
@@ -382,14 +363,12 @@ namespace WakeMeUp.repositorio
                 conexao = this.conexao.getConnection();
                 conexao.Open();
 
-                SqlDataReader reader = null;
-
                 String consultaSql = "SELECT * FROM metas WHERE IdUsuario = @ID";
 
                 SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
-                reader = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {
                     Meta meta = new Meta();
@@ -436,14 +415,12 @@ namespace WakeMeUp.repositorio
                 conexao = this.conexao.getConnection();
                 conexao.Open();
 
-                SqlDataReader reader = null;
-
                 String consultaSql = "SELECT * FROM peso WHERE IdUsuario = @ID";
 
                 SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
-                reader = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {
                     Peso peso = new Peso();
@@ -481,14 +458,12 @@ namespace WakeMeUp.repositorio
                 conexao = this.conexao.getConnection();
                 conexao.Open();
 
-                SqlDataReader reader = null;
-
                 String consultaSql = "SELECT * FROM refeicao WHERE IdUsuario = @ID";
 
                 SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
-                reader = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {
                     Refeicao refeicao = new Refeicao();
@@ -542,14 +517,12 @@ namespace WakeMeUp.repositorio
                 conexao = this.conexao.getConnection();
                 conexao.Open();
 
-                SqlDataReader reader = null;
-
                 String consultaSql = "SELECT * FROM motivacao WHERE IDUsuarioMotivado = @ID";
 
                 SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", motivado.Id);
 
-                reader = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {
                     int ID = (int)reader["IDUsuarioMotivador"];
@@ -585,14 +558,12 @@ namespace WakeMeUp.repositorio
                 conexao = this.conexao.getConnection();
                 conexao.Open();
 
-                SqlDataReader reader = null;
-
                 String consultaSql = "SELECT * FROM foto WHERE IdUsuario = @ID";
 
                 SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID", usuario.Id);
 
-                reader = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {
                     Foto foto = new Foto();
@@ -689,14 +660,12 @@ namespace WakeMeUp.repositorio
                 conexao = this.conexao.getConnection();
                 conexao.Open();
 
-                SqlDataReader reader = null;
-
                 String consultaSql = "SELECT * FROM usuario WHERE ID = @ID";
 
                 SqlCommand command = new SqlCommand(consultaSql, conexao);
                 command.Parameters.AddWithValue("@ID",id);
 
-                reader = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
 
                 if (reader.Read())
                 {
@@ -729,8 +698,7 @@ namespace WakeMeUp.repositorio
             Usuario usuariousado = new Usuario();
             usuariousado.Id = id;
 
-            List<Foto> listaFoto = buscarFotos(usuariousado);
-            user.Album = listaFoto;
+            user.Album = buscarFotos(usuariousado);
 
             return user;
 
