@@ -376,13 +376,13 @@ namespace WakeMeUp.repositorio
                     String descricao = (String)reader["Descricao"];
                     int id = (int)reader["IdMeta"];
                     DateTime data = new DateTime();
-                    var val = reader.GetValue(2);
+                    var val = reader["DataConquista"];
                     if (val.ToString() != "")
                     {
                         data = (DateTime)reader["DataConquista"];
                     }
 
-                    String ficha = (String)reader.GetValue(3);
+                    String ficha = (String)reader["FichaDeExercicios"];
                    
 
                     meta.Id = id;
